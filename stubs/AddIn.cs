@@ -1,0 +1,32 @@
+// Stand-in for the host program's framework (BRITEZA.DBY.AddIn): how an add-in meets the host.
+using System;
+
+namespace BRITEZA.DBY.AddIn
+{
+    /// <summary>
+    /// Marks a ToolStripItem that the host shows; the caption is its text when it has none.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public class AddInToolStripItemAttribute : Attribute
+    {
+        public AddInToolStripItemAttribute(string caption)
+        {
+            this.Caption = caption;
+        }
+
+        public string Caption { get; private set; }
+    }
+
+    /// <summary>
+    /// Marks a property that the host sets from a name=value argument of its command line.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public class AddInParameterAttribute : Attribute
+    {
+    }
+
+    public interface IAddInContainer
+    {
+        void Refresh();
+    }
+}
