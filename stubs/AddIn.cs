@@ -9,12 +9,16 @@ namespace BRITEZA.DBY.AddIn
     [AttributeUsage(AttributeTargets.Class)]
     public class AddInToolStripItemAttribute : Attribute
     {
+        string caption;
         public AddInToolStripItemAttribute(string caption)
         {
-            this.Caption = caption;
+            this.caption = caption;
         }
 
-        public string Caption { get; private set; }
+        public string Caption
+        {
+            get { return caption; }
+        }
     }
 
     /// <summary>

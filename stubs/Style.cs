@@ -13,20 +13,103 @@ namespace BRITEZA.DBY.Entity
             this.DefaultFont = SystemFonts.DefaultFont;
         }
 
-        public Color BackColor { get; set; }
-        public Color TitleColor { get; set; }
-        public Color ForeColor { get; set; }
-        public Color HotColor { get; set; }
-        public Color TagColor { get; set; }
-        public Color KDownColor { get; set; }
-        public Color UpColor { get; set; }
-        public Color EqualColor { get; set; }
-        public Color DownColor { get; set; }
-        public Color VolumeColor { get; set; }
-        public Color OtherColor { get; set; }
-        public Color ShadowColor { get; set; }
-        public Color FlagColor { get; set; }
-        public Font DefaultFont { get; set; }
+        Color backColor;
+        public Color BackColor
+        {
+            get { return backColor; }
+            set { backColor = value; }
+        }
+
+        Color titleColor;
+        public Color TitleColor
+        {
+            get { return titleColor; }
+            set { titleColor = value; }
+        }
+
+        Color foreColor;
+        public Color ForeColor
+        {
+            get { return foreColor; }
+            set { foreColor = value; }
+        }
+
+        Color hotColor;
+        public Color HotColor
+        {
+            get { return hotColor; }
+            set { hotColor = value; }
+        }
+
+        Color tagColor;
+        public Color TagColor
+        {
+            get { return tagColor; }
+            set { tagColor = value; }
+        }
+
+        Color kDownColor;
+        public Color KDownColor
+        {
+            get { return kDownColor; }
+            set { kDownColor = value; }
+        }
+
+        Color upColor;
+        public Color UpColor
+        {
+            get { return upColor; }
+            set { upColor = value; }
+        }
+
+        Color equalColor;
+        public Color EqualColor
+        {
+            get { return equalColor; }
+            set { equalColor = value; }
+        }
+
+        Color downColor;
+        public Color DownColor
+        {
+            get { return downColor; }
+            set { downColor = value; }
+        }
+
+        Color volumeColor;
+        public Color VolumeColor
+        {
+            get { return volumeColor; }
+            set { volumeColor = value; }
+        }
+
+        Color otherColor;
+        public Color OtherColor
+        {
+            get { return otherColor; }
+            set { otherColor = value; }
+        }
+
+        Color shadowColor;
+        public Color ShadowColor
+        {
+            get { return shadowColor; }
+            set { shadowColor = value; }
+        }
+
+        Color flagColor;
+        public Color FlagColor
+        {
+            get { return flagColor; }
+            set { flagColor = value; }
+        }
+
+        Font defaultFont;
+        public Font DefaultFont
+        {
+            get { return defaultFont; }
+            set { defaultFont = value; }
+        }
 
         /// <summary>
         /// Sets each property named by a child element of the scheme's XML.
