@@ -74,6 +74,7 @@ namespace BRITEZA.DBY.AddIns
                 //更新App
                 addInContainer.Refresh();
             }
+            frm.Dispose();
         }
         #region Component Designer generated code
 

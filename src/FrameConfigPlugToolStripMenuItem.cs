@@ -45,6 +45,7 @@ namespace BRITEZA.DBY.AddIns
                 //更新App
                 addInContainer.Refresh();
             }
+            frm.Dispose();
         }
     }
 }

@@ -61,6 +61,7 @@ namespace BRITEZA.DBY.AddIns
                 }
                 this.cboStyle.SelectedItem = frm.StyleName;
             }
+            frm.Dispose();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
